@@ -347,5 +347,18 @@ namespace sdvax32Lib {
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispIdAttribute(93)]
         public virtual extern int saveDocumentAs([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string p_uniqueID, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string p_strFilename, [System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string p_strReason);
+        
+        /// <summary>
+        ///The events of ISignDocActiveXEvents_Event, supplied by the control like its methods.
+        ///</summary>
+        public virtual extern event ISignDocActiveXEvents_destroyed_1EventHandler destroyed_1;
+        
+        public virtual extern event ISignDocActiveXEvents_customContextMenuRequestedEventHandler customContextMenuRequested;
+        
+        public virtual extern event ISignDocActiveXEvents_currentChangedEventHandler currentChanged;
+        
+        public virtual extern event ISignDocActiveXEvents_widgetRemovedEventHandler widgetRemoved;
+        
+        public virtual extern event ISignDocActiveXEvents_contextMenuRequestedEventHandler contextMenuRequested;
     }
 }
