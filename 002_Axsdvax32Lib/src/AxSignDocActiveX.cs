@@ -263,6 +263,31 @@ namespace Axsdvax32Lib
 			return this.ocx.close();
 		}
 		/// <summary>
+		/// On Windows AxHost creates the control through COM. Elsewhere there is no COM and AxHost
+		/// makes no window, so the assembly sdvax32 plays the registry's part: its public class
+		/// with the control's CLSID is created once, and its own view takes the wrapper's place,
+		/// in front of the wrapper.
+		/// </summary>
+		protected override void CreateHandle()
+		{
+			if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
+			{
+				base.CreateHandle();
+			}
+			else if ((this.ocx == null))
+			{
+				System.Guid clsid = new System.Guid("6e795de9-872d-43cf-a831-496ef9d86c68");
+				System.Type controlType = System.Array.Find(System.Reflection.Assembly.Load("sdvax32").GetExportedTypes(), type => type.GUID == clsid);
+				Control view = ((Control)(System.Activator.CreateInstance(controlType)));
+				this.ocx = ((sdvax32Lib.ISignDocActiveX)(view));
+				this.CreateSink();
+				view.Bounds = this.Bounds;
+				view.Anchor = this.Anchor;
+				this.Parent.Controls.Add(view);
+				this.Parent.Controls.SetChildIndex(view, this.Parent.Controls.GetChildIndex(this));
+			}
+		}
+		/// <summary>
 		/// The multicaster is advised on the control's connection point for ISignDocActiveXEvents
 		/// directly, because AxHost.ConnectionPointCookie is not available everywhere. A control
 		/// without that connection point raises no events.
