@@ -501,6 +501,10 @@ namespace CsSampleAx
                     menuItemQuickPrintDocument.Enabled = true;
                     menuItemSigning.Enabled = true;
                     menuItemFields.Enabled = true;
+                    menuItemNrOfFields.Enabled = true;
+                    menuItemFieldCountTotal.Enabled = true;
+                    menuItemFieldCountSigned.Enabled = true;
+                    menuItemFieldNameByIndex.Enabled = true;
                 }
                 else
                 {
@@ -525,6 +529,8 @@ namespace CsSampleAx
         private void menuItemSaveCopy_Click(object sender, EventArgs e)
         {
             int error = 0;
+            // Get the current active document first
+            documentId = axSignDocActiveX1.getActiveDocument();
 
             // Get the file name to which the document should be saved
             string FileName;
@@ -535,8 +541,6 @@ namespace CsSampleAx
             if (FileName != null)
             {
                 string newFileName = FileName;
-                // The copy is written with the stored documentId, which is the one from the last
-                // open or lookup, and not freshly from getActiveDocument.
                 error = axSignDocActiveX1.saveDocumentCopy(documentId, newFileName);
 
                 if (error != 0)
@@ -549,6 +553,8 @@ namespace CsSampleAx
         private void menuItemSaveAs_Click(object sender, EventArgs e)
         {
             int error = 0;
+            // Get the current active document first
+            documentId = axSignDocActiveX1.getActiveDocument();
 
             // Get the file name to which the document should be saved
             string FileName;
@@ -576,6 +582,8 @@ namespace CsSampleAx
             string newFileName;
             string text = "Just saved a copy";
             string FileName;
+            // Get the current active document first
+            documentId = axSignDocActiveX1.getActiveDocument();
             // Show the Save File Dialog.
             FileName = Actions.ShowFileSaveDialog("PDF Documents|*.PDF");
 
@@ -695,13 +703,11 @@ namespace CsSampleAx
                     message = message + " could not be read";
                 }
                 double zoom;
-                // TryParse follows the current culture's decimal separator. With a reply of "1.5"
-                // in a culture that uses a comma, the parse can fail or give a different number,
-                // and then the percent suffix is left out. The parsed factor is printed unscaled,
-                // so 1.5 shows as "(1.5%)".
-                if (Double.TryParse(theZoom, out zoom))
+                // The control gives the factor as an invariant decimal, so it is read that way in
+                // every culture; a factor of 1.5 shows as "(150%)".
+                if (Double.TryParse(theZoom, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out zoom))
                 {
-                    message = message+" ("+zoom+"%)";
+                    message = message+" ("+zoom*100+"%)";
                 }
                 Actions.MsgBox(message);
             }
@@ -1127,8 +1133,7 @@ namespace CsSampleAx
                     menuItemPrintDocument.Enabled = false;
                     menuItemQuickPrintDocument.Enabled = false;
                     menuItemFields.Enabled = false;
-                    // These submenu items are disabled here but are never re-enabled by
-                    // menuItemOpen_Click. Only their parent menuItemFields is enabled there.
+                    // menuItemOpen_Click enables these submenu items again.
                     menuItemNrOfFields.Enabled = false;
                     menuItemFieldCountTotal.Enabled = false;
                     menuItemFieldCountSigned.Enabled = false;
