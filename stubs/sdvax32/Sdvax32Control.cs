@@ -34,7 +34,7 @@ namespace sdvax32
             public string Id;
             public string Path;
             public string Title;
-            public double Zoom = 1.0;
+            public string Zoom = "1.0";
             public string SelectedField;
             public bool Registered;
             public PdfDocument Pdf;
@@ -123,7 +123,7 @@ namespace sdvax32
         {
             document.Pdf = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
             document.FieldNames = new List<string>();
-            if (document.Pdf.AcroForm != null)
+            if (document.Pdf.Internals.Catalog.Elements.ContainsKey("/AcroForm"))
             {
                 foreach (string name in document.Pdf.AcroForm.Fields.DescendantNames)
                 {
@@ -263,7 +263,7 @@ namespace sdvax32
             {
                 return -1;
             }
-            document.Zoom = zoom;
+            document.Zoom = p_strZoomFactor;
             Invalidate();
             return 0;
         }
@@ -271,7 +271,7 @@ namespace sdvax32
         public string getZoom(string p_strDocUniqueID)
         {
             Document document = Find(p_strDocUniqueID);
-            return document == null ? "" : document.Zoom.ToString("0.00", CultureInfo.InvariantCulture);
+            return document == null ? "" : document.Zoom;
         }
 
         public int printDocument(string p_strDocUniqueID)
@@ -459,7 +459,7 @@ namespace sdvax32
             }
             List<string> lines = new List<string>();
             lines.Add(TitleOf(document));
-            lines.Add("Zoom: " + getZoom(document.Id));
+            lines.Add("Zoom: " + document.Zoom);
             lines.Add(tabletBackground == null ? "Tablet background: none" : String.Format("Tablet background: {0} x {1} pixels", tabletBackground.Width, tabletBackground.Height));
             foreach (string name in document.FieldNames)
             {
