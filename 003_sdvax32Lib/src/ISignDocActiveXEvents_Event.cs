@@ -1,6 +1,5 @@
 namespace sdvax32Lib
 {
-    using System;
     using System.Runtime.InteropServices;
 
     /// <summary>
