@@ -299,7 +299,8 @@ namespace CsSampleAx.Tests
         {
             using (Form1 form = Ui.Start())
             {
-                Assert.Equal(new List<string> { "You are running SignDoc Version 1.0.0.0." }, Ui.Click(form, "menuItemGetVersionInfo"));
+                string message = Assert.Single(Ui.Click(form, "menuItemGetVersionInfo"));
+                Assert.EndsWith(" Version " + Ui.Control(form).getVersionInfo() + ".", message);
             }
         }
     }
