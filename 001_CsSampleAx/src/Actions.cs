@@ -82,6 +82,10 @@ namespace CsSampleAx
                 MsgBox(e.Message);
                 return null;
             }
+            finally
+            {
+                myImage.Dispose();
+            }
 
             byte[] inputBytes;
             try

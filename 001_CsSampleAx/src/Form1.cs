@@ -595,6 +595,7 @@ namespace CsSampleAx
                 if (error != 0)
                 {
                     Actions.MsgBox("Ooops, File could not be saved with a new name");
+                    return;
                 }
                 // Only -1 counts as a close failure here. menuItemClose_Click treats any nonzero
                 // result as a failure.
@@ -930,13 +931,13 @@ namespace CsSampleAx
             if (documentId.Length > 0 )
             { 
                 signatureFieldCount = axSignDocActiveX1.getNumberSignatureFields(documentId);
-                int i = 0;
+                int i = -1;
                 fieldName = null;
                 fieldName = axSignDocActiveX1.getSelectedFieldName(documentId);
                 if (fieldName != null && fieldName.Length > 0)
                 {
                     // This finds the position of the current selection. With no selection, i stays
-                    // 0, so the step goes to index 1, or wraps to 0 when there is only one field.
+                    // -1, so the step goes to the first field (index 0).
                     i = axSignDocActiveX1.getFieldIndexByName(documentId, fieldName);
                 }
                 // This advances cyclically. For example, with 3 fields, an index of 2 wraps back
@@ -1076,9 +1077,9 @@ namespace CsSampleAx
                     fieldName = axSignDocActiveX1.getFieldNameByIndex(documentId, 0);
                 }
                 axSignDocActiveX1.setSelectedFieldName(documentId, fieldName);
-                // Only a result of 0 blocks removal. Any other value, including an error code,
-                // leads to removeSignature being called.
-                if (axSignDocActiveX1.isSignatureFieldNameSigned(documentId, fieldName) == 0)
+                // Only a signed field (a result of 1) has its signature removed; an unsigned field
+                // or an error code, as for a document without fields, is reported as not signed.
+                if (axSignDocActiveX1.isSignatureFieldNameSigned(documentId, fieldName) != 1)
                 {	// Field is not signed
                     Actions.MsgBox("The selected field is not signed!");
                 }

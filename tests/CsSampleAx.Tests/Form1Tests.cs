@@ -39,6 +39,7 @@ namespace CsSampleAx.Tests
             {
                 Ui.Click(form, "menuItemOpen", path);
                 Ui.Click(form, "menuItemNextSelectedFieldName");
+                Ui.Click(form, "menuItemNextSelectedFieldName");
                 Ui.Click(form, "menuItemSignSelectedFieldName");
                 Assert.Empty(Ui.Click(form, "menuItemSave"));
                 Assert.Empty(Ui.Click(form, "menuItemOpen", path));
@@ -76,6 +77,9 @@ namespace CsSampleAx.Tests
             using (Form1 form = Ui.Open("fields.pdf"))
             {
                 string saved = Ui.NewPath("saved.pdf");
+                string missing = Path.Combine(Ui.NewPath("missing"), "saved.pdf");
+                Assert.Equal(new List<string> { "Ooops, File could not be saved with a new name" }, Ui.Click(form, "menuItemSaveAsAndClose", missing));
+                Assert.Equal("doc1", Active(form));
                 Assert.Empty(Ui.Click(form, "menuItemSaveAsAndClose", saved));
                 Assert.True(File.Exists(saved));
                 Assert.Equal("", Active(form));
@@ -210,7 +214,7 @@ namespace CsSampleAx.Tests
             {
                 Assert.Equal(new List<string> { "No signature field is currently selected." }, Ui.Click(form, "menuItemGetSelectedFieldName"));
                 Ui.Click(form, "menuItemNextSelectedFieldName");
-                Assert.Equal(new List<string> { "Signature field Signature2 is currently selected." }, Ui.Click(form, "menuItemGetSelectedFieldName"));
+                Assert.Equal(new List<string> { "Signature field Signature1 is currently selected." }, Ui.Click(form, "menuItemGetSelectedFieldName"));
             }
         }
 
@@ -219,6 +223,9 @@ namespace CsSampleAx.Tests
         {
             using (Form1 form = Ui.Open("fields.pdf"))
             {
+                Assert.Empty(Ui.Click(form, "menuItemNextSelectedFieldName"));
+                Assert.Equal("Signature1", Ui.Control(form).getSelectedFieldName(Active(form)));
+                Assert.False(Ui.Item(form, "menuItemSignSelectedFieldName").Enabled);
                 Assert.Empty(Ui.Click(form, "menuItemNextSelectedFieldName"));
                 Assert.Equal("Signature2", Ui.Control(form).getSelectedFieldName(Active(form)));
                 Assert.True(Ui.Item(form, "menuItemSignSelectedFieldName").Enabled);
@@ -230,6 +237,7 @@ namespace CsSampleAx.Tests
         {
             using (Form1 form = Ui.Open("fields.pdf"))
             {
+                Ui.Click(form, "menuItemNextSelectedFieldName");
                 Ui.Click(form, "menuItemNextSelectedFieldName");
                 Assert.Empty(Ui.Click(form, "menuItemSignSelectedFieldName"));
                 Assert.Equal(1, Ui.Control(form).isSignatureFieldNameSigned(Active(form), "Signature2"));

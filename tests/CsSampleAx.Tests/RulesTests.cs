@@ -56,6 +56,7 @@ namespace CsSampleAx.Tests
                 Ui.Click(form, "menuItemNextSelectedFieldName");
                 Ui.Click(form, "menuItemNextSelectedFieldName");
                 Ui.Click(form, "menuItemNextSelectedFieldName");
+                Ui.Click(form, "menuItemNextSelectedFieldName");
                 Assert.Equal("Signature1", Ui.Control(form).getSelectedFieldName("doc1"));
                 Assert.False(Ui.Item(form, "menuItemSignSelectedFieldName").Enabled);
             }
