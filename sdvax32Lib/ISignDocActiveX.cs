@@ -6,11 +6,11 @@ namespace sdvax32Lib
     using System.Security.Permissions;
 
     /// <summary>
-    /// Dispatch-only interface (InterfaceType 2), so every call is late-bound through IDispatch and
+    /// Dispatch-only interface, so every call is late-bound through IDispatch and
     /// routed by DispId; the DispId values, not the member order, must match the component's type
     /// library.
     /// </summary>
-    [TypeLibType(((short) 0x1000)), Guid("4FD39DD7-2DE0-43C1-A8C2-27C51A052810"), ComImport, InterfaceType((short) 2)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("4FD39DD7-2DE0-43C1-A8C2-27C51A052810"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface ISignDocActiveX
     {
         /// <summary>

@@ -32,7 +32,7 @@ namespace sdvax32Lib
     /// Outgoing (source) dispatch interface; the component raises events by these DispIds, so they
     /// must not be renumbered.
     /// </summary>
-    [ComImport, Guid("FDB6FFBE-56A3-4E90-8F4D-198488418B3A"), InterfaceType((short) 2), TypeLibType((short) 0x1000)]
+    [ComImport, Guid("FDB6FFBE-56A3-4E90-8F4D-198488418B3A"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface ISignDocActiveXEvents
     {
         /// <summary>
