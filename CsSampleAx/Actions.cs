@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
-using Axsdvax32Lib;
 
 namespace CsSampleAx
 {

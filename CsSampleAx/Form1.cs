@@ -54,8 +54,6 @@ namespace CsSampleAx
         private MenuItem menuItemShowVersionInfo;
         private MenuItem menuItemGetVersionInfo;
 
-        private delegate void ContextPopupEventHandlerDelegate(Object sender, EventArgs e);
-		
 		private System.ComponentModel.Container components = null;
 
 		public Form1()
@@ -67,8 +65,7 @@ namespace CsSampleAx
             // Routes the control's contextMenuRequested event to ContextPopupEventHandler. The
             // handler reads its data back from the control through getContextData, because the
             // event carries only plain EventArgs.
-            ContextPopupEventHandlerDelegate EventDelegate = new ContextPopupEventHandlerDelegate(ContextPopupEventHandler);
-            axSignDocActiveX1.contextMenuRequested += new System.EventHandler(EventDelegate);
+            axSignDocActiveX1.contextMenuRequested += new System.EventHandler(ContextPopupEventHandler);
             this.Size = new Size(756,561);
 		}
 		

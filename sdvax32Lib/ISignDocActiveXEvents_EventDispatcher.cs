@@ -146,7 +146,7 @@ namespace sdvax32Lib
             // Fails through COM if the control exposes no connection point for this interface. In
             // that case the sink list is not created.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref aGuid, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // The list is created only together with the connection point. A null list therefore
             // means nothing is attached, or everything attached has been released.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
