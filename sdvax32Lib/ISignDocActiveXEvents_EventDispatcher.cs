@@ -200,7 +200,7 @@ namespace sdvax32Lib
                 {
                     //    loop through all ConnectionPoint EventSink helpers
                     int nCount = this.m_aEventSinkHelpers.Count;
-                    int nCookie = 0;
+                    int nIndex = 0;
                     // nCount is the count taken before any removal. It drives both the loop bound
                     // and the last-sink test below.
                     if ((0 < nCount))
@@ -209,13 +209,13 @@ namespace sdvax32Lib
                         {
                             // The list holds only sinks created by the add methods, so this cast
                             // always succeeds.
-                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nCookie]));
+                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
                             // select delegate to remove
                             if (((aSink.m_destroyed_1Delegate != null) 
                                         && aSink.m_destroyed_1Delegate.Equals(handler)))
                             {
                                 //    remove the EventSink from list
-                                this.m_aEventSinkHelpers.RemoveAt(nCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(nIndex);
                                 //    Unadvise from ConnectionPoint
                                 this.m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
                                 // if it was only EventSink then release the COM object
@@ -234,10 +234,10 @@ namespace sdvax32Lib
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            //    increase the Cookie
-                            nCookie = (nCookie + 1);
+                            //    increase the index
+                            nIndex = (nIndex + 1);
                         }
-                        while ((nCookie < nCount));
+                        while ((nIndex < nCount));
                     }
                 }
             }
@@ -287,18 +287,18 @@ namespace sdvax32Lib
                 {
                     //    loop through all ConnectionPoint EventSink helpers
                     int nCount = this.m_aEventSinkHelpers.Count;
-                    int nCookie = 0;
+                    int nIndex = 0;
                     if ((0 < nCount))
                     {
                         do 
                         {
-                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nCookie]));
+                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
                             // select delegate to remove
                             if (((aSink.m_customContextMenuRequestedDelegate != null) 
                                         && aSink.m_customContextMenuRequestedDelegate.Equals(handler)))
                             {
                                 //    remove the EventSink from list
-                                this.m_aEventSinkHelpers.RemoveAt(nCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(nIndex);
                                 //    Unadvise from ConnectionPoint
                                 this.m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
                                 // if it was only EventSink then release the COM object
@@ -313,10 +313,10 @@ namespace sdvax32Lib
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            //    increase the Cookie
-                            nCookie = (nCookie + 1);
+                            //    increase the index
+                            nIndex = (nIndex + 1);
                         }
-                        while ((nCookie < nCount));
+                        while ((nIndex < nCount));
                     }
                 }
             }
@@ -365,18 +365,18 @@ namespace sdvax32Lib
                 {
                     //    loop through all ConnectionPoint EventSink helpers
                     int nCount = this.m_aEventSinkHelpers.Count;
-                    int nCookie = 0;
+                    int nIndex = 0;
                     if ((0 < nCount))
                     {
                         do 
                         {
-                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nCookie]));
+                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
                             // select delegate to remove
                             if (((aSink.m_currentChangedDelegate != null) 
                                         && aSink.m_currentChangedDelegate.Equals(handler)))
                             {
                                 //    remove the EventSink from list
-                                this.m_aEventSinkHelpers.RemoveAt(nCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(nIndex);
                                 //    Unadvise from ConnectionPoint
                                 this.m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
                                 // if it was only EventSink then release the COM object
@@ -389,10 +389,10 @@ namespace sdvax32Lib
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            //    increase the Cookie
-                            nCookie = (nCookie + 1);
+                            //    increase the index
+                            nIndex = (nIndex + 1);
                         }
-                        while ((nCookie < nCount));
+                        while ((nIndex < nCount));
                     }
                 }
             }
@@ -441,18 +441,18 @@ namespace sdvax32Lib
                 {
                     //    loop through all ConnectionPoint EventSink helpers
                     int nCount = this.m_aEventSinkHelpers.Count;
-                    int nCookie = 0;
+                    int nIndex = 0;
                     if ((0 < nCount))
                     {
                         do 
                         {
-                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nCookie]));
+                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
                             // select delegate to remove
                             if (((aSink.m_widgetRemovedDelegate != null) 
                                         && aSink.m_widgetRemovedDelegate.Equals(handler)))
                             {
                                 //    remove the EventSink from list
-                                this.m_aEventSinkHelpers.RemoveAt(nCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(nIndex);
                                 //    Unadvise from ConnectionPoint
                                 this.m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
                                 // if it was only EventSink then release the COM object
@@ -465,10 +465,10 @@ namespace sdvax32Lib
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            //    increase the Cookie
-                            nCookie = (nCookie + 1);
+                            //    increase the index
+                            nIndex = (nIndex + 1);
                         }
-                        while ((nCookie < nCount));
+                        while ((nIndex < nCount));
                     }
                 }
             }
@@ -518,18 +518,18 @@ namespace sdvax32Lib
                 {
                     //    loop through all ConnectionPoint EventSink helpers
                     int nCount = this.m_aEventSinkHelpers.Count;
-                    int nCookie = 0;
+                    int nIndex = 0;
                     if ((0 < nCount))
                     {
                         do 
                         {
-                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nCookie]));
+                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
                             // select delegate to remove
                             if (((aSink.m_contextMenuRequestedDelegate != null) 
                                         && aSink.m_contextMenuRequestedDelegate.Equals(handler)))
                             {
                                 //    remove the EventSink from list
-                                this.m_aEventSinkHelpers.RemoveAt(nCookie);
+                                this.m_aEventSinkHelpers.RemoveAt(nIndex);
                                 //    Unadvise from ConnectionPoint
                                 this.m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
                                 // if it was only EventSink then release the COM object
@@ -542,10 +542,10 @@ namespace sdvax32Lib
                                 this.m_aEventSinkHelpers = null;
                                 break;
                             }
-                            //    increase the Cookie
-                            nCookie = (nCookie + 1);
+                            //    increase the index
+                            nIndex = (nIndex + 1);
                         }
-                        while ((nCookie < nCount));
+                        while ((nIndex < nCount));
                     }
                 }
             }

@@ -79,16 +79,16 @@ namespace sdvax32Lib
                 if ((this.m_ConnectionPoint != null))
                 {
                     int nCount = this.m_aEventSinkHelpers.Count;
-                    int nCookie = 0;
+                    int nIndex = 0;
                     if ((0 < nCount))
                     {
                         do 
                         {
-                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nCookie]));
+                            ISignDocActiveXEvents_SinkHelper aSink = ((ISignDocActiveXEvents_SinkHelper)(this.m_aEventSinkHelpers[nIndex]));
                             this.m_ConnectionPoint.Unadvise(aSink.m_dwCookie);
-                            nCookie = (nCookie + 1);
+                            nIndex = (nIndex + 1);
                         }
-                        while ((nCookie < nCount));
+                        while ((nIndex < nCount));
                     }
                     Marshal.ReleaseComObject(this.m_ConnectionPoint);
                 }
