@@ -6,9 +6,8 @@ namespace sdvax32Lib
     using System.Security.Permissions;
 
     /// <summary>
-    /// Dispatch-only interface, so every call is late-bound through IDispatch and
-    /// routed by DispId; the DispId values, not the member order, must match the component's type
-    /// library.
+    /// Dispatch-only interface, so every call is late-bound through IDispatch and routed by DispId;
+    /// the DispId values, not the member order, must match the component's type library.
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("4FD39DD7-2DE0-43C1-A8C2-27C51A052810"), ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface ISignDocActiveX
